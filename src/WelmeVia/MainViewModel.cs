@@ -136,8 +136,8 @@ namespace WelmeVia
                     ?? (_ShowWindowCommand = new RelayCommand(
                     () =>
                     {
-                        // The window is opened only while MainWindow is null. Nothing in this
-                        // class resets it after the dialog closes, so later calls do nothing.
+                        // The window is opened only while MainWindow is null. MainWindow resets
+                        // it when it closes, so a later call opens it again.
                         if (MainWindow == null)
                         {
                             MainWindow = new MainWindow();
