@@ -15,7 +15,7 @@ namespace WelmeVia
 
         public bool IsButtonAvailable => !Hidden;
 
-        public bool IsInternalExecutable => Executable != null && Executable.StartsWith("#");
+        public bool IsInternalExecutable => Executable.StartsWith("#");
 
         public void ExecuteApplication()
         {

@@ -11,7 +11,7 @@ namespace WelmeVia
     {
         public string Title { get; set; }
 
-        public List<ButtonDefinition> Buttons { get; set; } = new List<ButtonDefinition>();
+        public List<ButtonDefinition> Buttons { get; set; }
 
         public static NetBarDefinition Load(string path)
         {
