@@ -214,8 +214,7 @@ namespace WelmeVia
                     {
                         // Only visible buttons are searched. An unknown or hidden ID gives null,
                         // which ExecuteButton rejects with an exception.
-                        var b = Buttons.FirstOrDefault(b2 => b2.ID == id);
-                        ExecuteButton(b);
+                        ExecuteButton(Buttons.FirstOrDefault(b => b.ID == id));
                     }));
             }
         }
